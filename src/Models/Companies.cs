@@ -115,7 +115,7 @@ namespace Ixdalin.Ace.Infrastructure.Models
         /// <summary>
         /// Filled through each person's Company reference.
         /// </summary>
-        [InverseProperty(nameof(Persons.Company))]
+        [InverseProperty("Company")]
         public virtual ICollection<Persons> Persons { get; set; }
     }
 }

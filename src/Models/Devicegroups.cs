@@ -111,7 +111,7 @@ namespace Ixdalin.Ace.Infrastructure.Models
         /// annotations.
         /// </summary>
         public virtual Devicegrouptypes TypeNavigation { get; set; }
-        [InverseProperty(nameof(Devicesingroup.Devgroup))]
+        [InverseProperty("Devgroup")]
         public virtual ICollection<Devicesingroup> Devicesingroup { get; set; }
         /// <summary>
         /// Child groups of this group, the reverse side of ParentdevicegroupNavigation.
