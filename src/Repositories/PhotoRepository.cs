@@ -32,13 +32,16 @@ namespace Ixdalin.Ace.Infrastructure.Repositories
             // Pers is included so the division check below can read the person's client id.
             IQueryable<Photos> result = All.Include(x => x.Pers);
 
-            // A null or empty list adds no division filter at all, so every division's photo can
-            // match.
+            // A null or empty list grants no division, so no photo matches.
             if (allowedDivisionIds != null && allowedDivisionIds.Count > 0)
             {
                 // Contains on the list becomes an SQL IN over the given ids; a photo whose person
                 // has no client id never matches.
                 result = result.Where(x => allowedDivisionIds.Contains(x.Pers.Clientid));
+            }
+            else
+            {
+                return Task.FromResult<Photos>(null);
             }
 
             return result.FirstOrDefaultAsync(x => x.Persid == personId);

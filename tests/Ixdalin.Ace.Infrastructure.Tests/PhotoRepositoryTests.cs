@@ -37,13 +37,14 @@ namespace Ixdalin.Ace.Infrastructure.Tests
         }
 
         [Fact]
-        public async Task GetAsync_EmptyDivisionList_AppliesNoDivisionFilter()
+        public async Task GetAsync_NoDivisionGranted_ReturnsNoPhoto()
         {
             using var db = WithTwoDivisions();
+            var repository = new PhotoRepository(db.Context);
+            var noClaim = PermissionsHelper.GetUserDivisionIds(PermissionsHelperTests.SignedIn()).ToList();
 
-            var photo = await new PhotoRepository(db.Context).GetAsync("P2", new string[0]);
-
-            Assert.Equal("PH2", photo.Id);
+            Assert.Null(await repository.GetAsync("P2", noClaim));
+            Assert.Null(await repository.GetAsync("P2", null));
         }
     }
 }
