@@ -27,20 +27,20 @@ namespace Ixdalin.Ace.Infrastructure.Common
 
             // Claim types are compared by exact, case-sensitive string equality. Only claims of
             // the granted-division type count, and a user may have several.
-            var divisionIds = httpContextAccessor.HttpContext.User.Claims
+            var divisionClaims = httpContextAccessor.HttpContext.User.Claims
                 .Where(x => x.Type == GrantedDivisionClaimType)
                 .ToList();
 
             // With no matching claims, the result is an empty sequence rather than null. Callers
             // can enumerate it without checking.
-            if (divisionIds.Count == 0)
+            if (divisionClaims.Count == 0)
             {
                 return Enumerable.Empty<string>();
             }
 
             // Only the text before the first comma is kept as the division ID. For example,
             // "12,North" yields "12", and a value with no comma is returned whole.
-            return divisionIds.Select(x => x.Value.Split(',')[0]).ToList();
+            return divisionClaims.Select(x => x.Value.Split(',')[0]).ToList();
         }
     }
 }
